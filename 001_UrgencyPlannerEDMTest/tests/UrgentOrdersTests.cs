@@ -82,6 +82,19 @@ namespace UrgencyPlanner_EDM_Test.Tests
         }
 
         [Fact]
+        public void Save_InsertsAnAddedOrder()
+        {
+            var added = new UrgentOrder();
+            SaveOrders(added);
+
+            Assert.NotEqual(0, added.UrgentOrderId);
+            using (var context = new UrgentOrders_EDMContainer())
+            {
+                Assert.Equal(added.UrgentOrderId, context.UrgentOrderSet.Single().UrgentOrderId);
+            }
+        }
+
+        [Fact]
         public void Save_RefusesAnAnswerWithoutAnOrder()
         {
             using (var context = new UrgentOrders_EDMContainer())

@@ -84,6 +84,22 @@ namespace UrgencyPlanner_EDM_Test_2.Tests
         }
 
         [Fact]
+        public void Save_InsertsAnEmptyAddedOrder()
+        {
+            var added = new UrgentOrder();
+            SaveOrders(added);
+
+            Assert.NotEqual(0, added.UrgentOrderId);
+            using (var context = new UrgentOrderContext())
+            {
+                var saved = context.UrgentOrderSet.Single();
+                Assert.Equal(added.UrgentOrderId, saved.UrgentOrderId);
+                Assert.Null(saved.OrderNbr);
+                Assert.Null(saved.ConfirmationDate);
+            }
+        }
+
+        [Fact]
         public void Save_RefusesAnAnswerWithoutAnOrder()
         {
             using (var context = new UrgentOrderContext())
