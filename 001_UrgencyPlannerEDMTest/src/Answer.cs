@@ -3,8 +3,6 @@ using System.Diagnostics;
 
 namespace UrgencyPlanner_EDM_Test
 {
-using System;
-    
 /// <summary>
 /// One recorded answer to an urgent order. AnswerFk holds the key of the owning order, and
 /// UrgentOrder is the navigation back to it; the two describe the same link.

@@ -4,8 +4,6 @@ using System.Diagnostics;
 
 namespace UrgencyPlanner_EDM_Test
 {
-using System;
-    
 /// <summary>
 /// An urgent production order and the answers recorded for it. The answers are shown in the lower
 /// grid, which binds to the Answer property by that name.

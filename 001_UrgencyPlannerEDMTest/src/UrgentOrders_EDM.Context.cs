@@ -4,9 +4,6 @@ using System.Diagnostics;
 
 namespace UrgencyPlanner_EDM_Test
 {
-    using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
-    
 /// <summary>
 /// Reads its connection string and model from the application configuration entry
 /// "UrgentOrders_EDMContainer".

@@ -19,7 +19,7 @@ namespace UrgencyPlanner_EDM_Test.My
                 [global::System.Diagnostics.DebuggerHidden()]
                 get
                 {
-                    if ((object)(MyProject.ThreadSafeObjectProvider<T>.m_ThreadStaticValue) == null)
+                    if (MyProject.ThreadSafeObjectProvider<T>.m_ThreadStaticValue == null)
                     {
                         MyProject.ThreadSafeObjectProvider<T>.m_ThreadStaticValue = new T();
                     }
