@@ -7,7 +7,7 @@ using System.Windows.Data;
 namespace UrgencyPlanner_EDM_Test
 {
     /// <summary>
-    /// Anropslogik för MainWindow.xaml (interaktionslogik för MainWindow.xaml)
+    /// Interaktionslogik för MainWindow.xaml
     /// </summary>
     public partial class MainWindow : System.Windows.Window
     {
