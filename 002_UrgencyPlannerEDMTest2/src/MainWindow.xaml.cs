@@ -33,7 +33,6 @@ namespace UrgencyPlanner_EDM_Test_2
 
             // Load items and convert to List immediately.
             UrgentOrdersData = new ObservableCollection<UrgentOrder>(_context.UrgentOrderSet
-                .Select(items => items)
                 .ToList());
 
             // Bind to CollectionViewSource
